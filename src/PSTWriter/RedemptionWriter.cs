@@ -1,0 +1,50 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+using System.Reflection;
+using SysWriterCommon;
+using TORTEZA.SysMessagingItems;
+using System.Collections.Concurrent;
+using Logger;
+using System.Runtime.CompilerServices;
+
+namespace PSTWriter
+{
+    public partial class RedemptionWriter : PSTWriter
+    {
+        #region |   private member functions  |
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string SaveAttachToFile(string attachSavePath, Attachment attach)
+        {
+            string TempDirectory = string.Empty;
+            string WriteFileName = string.Empty;
+            try
+            {
+                TempDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                TempDirectory = Path.Combine(TempDirectory, "Temp");
+                if (!Directory.Exists(TempDirectory)) Directory.CreateDirectory(TempDirectory);
+
+                if (!(String.IsNullOrEmpty(attach.FileName)))
+                    WriteFileName = attach.FileName;
+                else if (!(String.IsNullOrEmpty(attach.DisplayName)))
+                    WriteFileName = attach.DisplayName;
+                WriteFileName = Path.GetFileName(WriteFileName);
+                attachSavePath = Path.Combine(TempDirectory, WriteFileName);
+                File.WriteAllBytes(attachSavePath, attach.AsArray);
+
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.LogInformation(ex.Message);
+                m_objLogFile.LogInformation(ex.StackTrace);
+            }
+
+            return attachSavePath;
+        }
+
+
+        #endregion
+    }
+}
