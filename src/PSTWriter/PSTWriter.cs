@@ -1,0 +1,8 @@
+using SysWriterCommon;
+
+namespace PSTWriter
+{
+    public abstract class PSTWriter : SysWriter
+    {
+    }
+}
