@@ -13,6 +13,15 @@ namespace PSTWriter
 {
     public partial class RedemptionWriter : PSTWriter
     {
+        #region |   public member functions  |
+
+        public string SaveAttachment(Attachment attach)
+        {
+            return SaveAttachToFile(string.Empty, attach);
+        }
+
+        #endregion
+
         #region |   private member functions  |
 
         [MethodImpl(MethodImplOptions.NoInlining)]
