@@ -48,6 +48,7 @@ namespace PSTWriter
             {
                 m_objLogFile.LogInformation(ex.Message);
                 m_objLogFile.LogInformation(ex.StackTrace);
+                attachSavePath = string.Empty;
             }
 
             return attachSavePath;

@@ -21,7 +21,7 @@ namespace PSTWriter.Tests
         public void LogsStackTraceWhenBytesMissing()
         {
             File.Delete("SysWriter.log");
-            new RedemptionWriter().SaveAttachment(new Attachment { FileName = "c.txt" });
+            Assert.Empty(new RedemptionWriter().SaveAttachment(new Attachment { FileName = "c.txt" }));
             Assert.Contains("SaveAttachToFile", File.ReadAllText("SysWriter.log"));
         }
     }
