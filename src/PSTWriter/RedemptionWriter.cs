@@ -7,7 +7,6 @@ using SysWriterCommon;
 using TORTEZA.SysMessagingItems;
 using System.Collections.Concurrent;
 using Logger;
-using System.Runtime.CompilerServices;
 
 namespace PSTWriter
 {
@@ -24,7 +23,6 @@ namespace PSTWriter
 
         #region |   private member functions  |
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string SaveAttachToFile(string attachSavePath, Attachment attach)
         {
             string TempDirectory = string.Empty;
